@@ -6,6 +6,44 @@ namespace FRAMEWNDLib
 	using System.Runtime.CompilerServices;
 	using System.Runtime.InteropServices;
 
+	[ComImport, Guid("AC78E081-B5E3-11D0-9D2E-00A024E648AE"), InterfaceType(ComInterfaceType.InterfaceIsIDispatch), TypeLibType(TypeLibTypeFlags.FDispatchable)]
+	public interface DIAEEventHandlerEvents
+	{
+		[DispId(1)]
+		void OnUnInit();
+		[DispId(2)]
+		void OnInit();
+		[DispId(3)]
+		void OnPreInit();
+		[DispId(4)]
+		void OnSave(ref object data);
+		[DispId(5)]
+		void OnExecuteUndo(object data);
+		[DispId(6)]
+		void OnEvent([MarshalAs(UnmanagedType.BStr)] string id, [MarshalAs(UnmanagedType.BStr)] string type, object data);
+	}
+
+	public delegate void DIAEEventHandlerEvents_OnUnInitEventHandler();
+	public delegate void DIAEEventHandlerEvents_OnInitEventHandler();
+	public delegate void DIAEEventHandlerEvents_OnPreInitEventHandler();
+	public delegate void DIAEEventHandlerEvents_OnSaveEventHandler(ref object data);
+	public delegate void DIAEEventHandlerEvents_OnExecuteUndoEventHandler(object data);
+	public delegate void DIAEEventHandlerEvents_OnEventEventHandler(string id, string type, object data);
+
+	/// <summary>
+	/// Casting the component to this interface makes the runtime create the provider named here.
+	/// </summary>
+	[ComEventInterface(typeof(DIAEEventHandlerEvents), typeof(DIAEEventHandlerEvents_EventProvider)), ComVisible(false)]
+	public interface DIAEEventHandlerEvents_Event
+	{
+		event DIAEEventHandlerEvents_OnUnInitEventHandler OnUnInit;
+		event DIAEEventHandlerEvents_OnInitEventHandler OnInit;
+		event DIAEEventHandlerEvents_OnPreInitEventHandler OnPreInit;
+		event DIAEEventHandlerEvents_OnSaveEventHandler OnSave;
+		event DIAEEventHandlerEvents_OnExecuteUndoEventHandler OnExecuteUndo;
+		event DIAEEventHandlerEvents_OnEventEventHandler OnEvent;
+	}
+
 	/// <summary>
 	/// This is a COM callback object. Exposing no class interface means COM sees only the event
 	/// interface it implements.
@@ -133,7 +171,7 @@ namespace FRAMEWNDLib
 			{
 				// The count is taken before removal. A count of 1 means the helper being removed
 				// was the last one.
-				int count = m_aEventSinkHelpers.Count;
+				int count = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
 				for (int i = 0; i < count; i++)
 				{
 					DIAEEventHandlerEvents_SinkHelper helper = (DIAEEventHandlerEvents_SinkHelper)m_aEventSinkHelpers[i];
@@ -201,6 +239,44 @@ namespace FRAMEWNDLib
 			typeof(object).GetMethod("Finalize", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(this, null);
 			GC.SuppressFinalize(this);
 		}
+	}
+
+	[ComImport, Guid("AC78E080-B5E3-11D0-9D2E-00A024E648AE"), InterfaceType(ComInterfaceType.InterfaceIsIDispatch), TypeLibType(TypeLibTypeFlags.FDispatchable)]
+	public interface DIAEMainWindowEvents
+	{
+		[DispId(1)]
+		void OnPreActivate();
+		[DispId(2)]
+		void OnEvent([MarshalAs(UnmanagedType.BStr)] string id, [MarshalAs(UnmanagedType.BStr)] string type, object data);
+		[DispId(3)]
+		void OnActivate();
+		[DispId(4)]
+		void OnUnload();
+		[DispId(5)]
+		void OnClose();
+		[DispId(6)]
+		void OnLoad();
+	}
+
+	public delegate void DIAEMainWindowEvents_OnPreActivateEventHandler();
+	public delegate void DIAEMainWindowEvents_OnEventEventHandler(string id, string type, object data);
+	public delegate void DIAEMainWindowEvents_OnActivateEventHandler();
+	public delegate void DIAEMainWindowEvents_OnUnloadEventHandler();
+	public delegate void DIAEMainWindowEvents_OnCloseEventHandler();
+	public delegate void DIAEMainWindowEvents_OnLoadEventHandler();
+
+	/// <summary>
+	/// Casting the main window to this interface makes the runtime create the provider named here.
+	/// </summary>
+	[ComEventInterface(typeof(DIAEMainWindowEvents), typeof(DIAEMainWindowEvents_EventProvider)), ComVisible(false)]
+	public interface DIAEMainWindowEvents_Event
+	{
+		event DIAEMainWindowEvents_OnPreActivateEventHandler OnPreActivate;
+		event DIAEMainWindowEvents_OnEventEventHandler OnEvent;
+		event DIAEMainWindowEvents_OnActivateEventHandler OnActivate;
+		event DIAEMainWindowEvents_OnUnloadEventHandler OnUnload;
+		event DIAEMainWindowEvents_OnCloseEventHandler OnClose;
+		event DIAEMainWindowEvents_OnLoadEventHandler OnLoad;
 	}
 
 	/// <summary>
@@ -314,7 +390,7 @@ namespace FRAMEWNDLib
 			lock (this)
 			{
 				// The count is taken before removal. A count of 1 means this is the last helper.
-				int count = m_aEventSinkHelpers.Count;
+				int count = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
 				for (int i = 0; i < count; i++)
 				{
 					DIAEMainWindowEvents_SinkHelper helper = (DIAEMainWindowEvents_SinkHelper)m_aEventSinkHelpers[i];
@@ -381,6 +457,38 @@ namespace FRAMEWNDLib
 			typeof(object).GetMethod("Finalize", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(this, null);
 			GC.SuppressFinalize(this);
 		}
+	}
+
+	[ComImport, Guid("15C83D79-5F8A-4DF8-998B-2D4BB8E26425"), TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
+	public interface AEEventHandlerAutoItem
+	{
+	}
+
+	[ComImport, Guid("75DCD8C1-4D51-44C5-807F-D944C950A9E6"), TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
+	public interface IAEEventHandlerAuto
+	{
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		[DispId(0)]
+		[return: MarshalAs(UnmanagedType.Interface)]
+		AEEventHandlerAutoItem Item([In, MarshalAs(UnmanagedType.BStr)] string bstrId);
+
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		[DispId(1)]
+		[return: MarshalAs(UnmanagedType.Interface)]
+		AEEventHandlerAutoItem Add([In, MarshalAs(UnmanagedType.BStr)] string bstrId, [In] bool bDisabled);
+
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		[DispId(3)]
+		void Remove([In, MarshalAs(UnmanagedType.BStr)] string bstrId);
+
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		[DispId(4)]
+		void RemoveAll();
+	}
+
+	[ComImport, Guid("75DCD8C1-4D51-44C5-807F-D944C950A9E6"), CoClass(typeof(AEEventHandlerAutoClass))]
+	public interface AEEventHandlerAuto : IAEEventHandlerAuto
+	{
 	}
 
 	/// <summary>
