@@ -19,8 +19,8 @@ namespace FrameWnd
 	public static class ComRuntime
 	{
 		/// <summary>
-		/// Hands a managed object out as a COM object of class C: its interface calls go through
-		/// the COM vtable, and Marshal.ReleaseComObject works on it.
+		/// Hands a managed object out as a COM object of the ComImport class given: its interface
+		/// calls go through the COM vtable, and Marshal.ReleaseComObject works on it.
 		/// </summary>
 		public static object Wrap(object obj, Type comClass)
 		{
