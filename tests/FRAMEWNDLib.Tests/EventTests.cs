@@ -121,6 +121,7 @@ namespace FRAMEWNDLib.Tests
 		{
 			var events = Events<DIAEMainWindowEvents_Event>(host.GetMainWindow());
 			DIAEMainWindowEvents_OnLoadEventHandler onLoad = () => calls.Add("Load");
+			events.OnLoad -= onLoad;
 			events.OnLoad += onLoad;
 			events.OnPreActivate += () => calls.Add("PreActivate");
 			events.OnActivate += () => calls.Add("Activate");
