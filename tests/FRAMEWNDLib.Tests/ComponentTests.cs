@@ -26,6 +26,9 @@ namespace FRAMEWNDLib.Tests
 			Assert.Same(redo, handlers.Item("redo"));
 			coclass.RemoveAll();
 			Assert.Throws<COMException>(() => handlers.Item("redo"));
+			// Under Mono, a wrapper left to the finalizer when the test domain unloads may crash the
+			// test host.
+			Marshal.ReleaseComObject(handlers);
 		}
 
 		[Fact]
