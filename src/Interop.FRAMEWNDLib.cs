@@ -129,12 +129,10 @@ namespace FRAMEWNDLib
 
 		private void Init()
 		{
-			UCOMIConnectionPoint connectionPoint = null;
 			// This is the interface ID of the handler event interface that the container is asked
 			// for.
 			Guid eventsId = new Guid("AC78E081-B5E3-11D0-9D2E-00A024E648AE");
-			m_ConnectionPointContainer.FindConnectionPoint(ref eventsId, out connectionPoint);
-			m_ConnectionPoint = connectionPoint;
+			m_ConnectionPointContainer.FindConnectionPoint(ref eventsId, out m_ConnectionPoint);
 			m_aEventSinkHelpers = new ArrayList();
 		}
 
@@ -149,13 +147,10 @@ namespace FRAMEWNDLib
 				if (m_ConnectionPoint == null)
 					Init();
 				DIAEEventHandlerEvents_SinkHelper helper = new DIAEEventHandlerEvents_SinkHelper();
-				int cookie = 0;
 				// Each subscription gets its own helper and its own Advise cookie. Two handlers on
-				// the same event mean two separate COM connections.
-				m_ConnectionPoint.Advise(helper, out cookie);
-				// The cookie is stored on the helper because Unadvise needs this exact value to
-				// break the connection later.
-				helper.m_dwCookie = cookie;
+				// the same event mean two separate COM connections. The cookie is stored on the
+				// helper because Unadvise needs this exact value to break the connection later.
+				m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
 				attach(helper);
 				m_aEventSinkHelpers.Add(helper);
 			}
@@ -358,12 +353,10 @@ namespace FRAMEWNDLib
 
 		private void Init()
 		{
-			UCOMIConnectionPoint connectionPoint = null;
 			// This is the interface ID of the main-window event interface that the container is
 			// asked for.
 			Guid eventsId = new Guid("AC78E080-B5E3-11D0-9D2E-00A024E648AE");
-			m_ConnectionPointContainer.FindConnectionPoint(ref eventsId, out connectionPoint);
-			m_ConnectionPoint = connectionPoint;
+			m_ConnectionPointContainer.FindConnectionPoint(ref eventsId, out m_ConnectionPoint);
 			m_aEventSinkHelpers = new ArrayList();
 		}
 
@@ -376,10 +369,8 @@ namespace FRAMEWNDLib
 				if (m_ConnectionPoint == null)
 					Init();
 				DIAEMainWindowEvents_SinkHelper helper = new DIAEMainWindowEvents_SinkHelper();
-				int cookie = 0;
 				// Each subscription is its own COM connection with its own cookie.
-				m_ConnectionPoint.Advise(helper, out cookie);
-				helper.m_dwCookie = cookie;
+				m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
 				attach(helper);
 				m_aEventSinkHelpers.Add(helper);
 			}
