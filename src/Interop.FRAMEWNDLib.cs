@@ -129,9 +129,7 @@ namespace FRAMEWNDLib
 
 		private void Init()
 		{
-			// This is the interface ID of the handler event interface that the container is asked
-			// for.
-			Guid eventsId = new Guid("AC78E081-B5E3-11D0-9D2E-00A024E648AE");
+			Guid eventsId = typeof(DIAEEventHandlerEvents).GUID;
 			m_ConnectionPointContainer.FindConnectionPoint(ref eventsId, out m_ConnectionPoint);
 			m_aEventSinkHelpers = new ArrayList();
 		}
@@ -353,9 +351,7 @@ namespace FRAMEWNDLib
 
 		private void Init()
 		{
-			// This is the interface ID of the main-window event interface that the container is
-			// asked for.
-			Guid eventsId = new Guid("AC78E080-B5E3-11D0-9D2E-00A024E648AE");
+			Guid eventsId = typeof(DIAEMainWindowEvents).GUID;
 			m_ConnectionPointContainer.FindConnectionPoint(ref eventsId, out m_ConnectionPoint);
 			m_aEventSinkHelpers = new ArrayList();
 		}
