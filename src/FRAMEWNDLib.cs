@@ -15,7 +15,7 @@ namespace FRAMEWNDLib
     public struct _RemotableHandle
     {
         /// <summary>
-        /// The meaning of this value is not fixed by the code shown; it only chooses between the
+        /// The meaning of this value is not fixed by this declaration; it only chooses between the
         /// two views of u.
         /// </summary>
         public int fContext;
